@@ -1,0 +1,7 @@
+namespace JaldeMex.SoftwareUpdate
+{
+    public interface IDownloadSettings
+    {
+        bool IsCheckedAutomaticDownload { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace JaldeMex.SoftwareUpdate
+{
+    public interface ISesuHiddenWindow
+    {
+        bool IsWindowHidden { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace JaldeMex.SoftwareUpdate
+{
+    public class MockupDownloadSettings : IDownloadSettings
+    {
+        public bool IsCheckedAutomaticDownload => true;
+    }
+}

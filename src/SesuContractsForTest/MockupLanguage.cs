@@ -1,0 +1,13 @@
+namespace JaldeMex.SoftwareUpdate
+{
+    public enum MockupLanguage
+    {
+        English,
+        French,
+        German,
+        Italian,
+        Spanish,
+        Portuguese,
+        Chinese
+    }
+}
